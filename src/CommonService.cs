@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 
-using Veldazo.VeldazoV7DataDefinition;
-using Utility;
 
 namespace Veldazo {
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 
-using Veldazo.VeldazoV7DataDefinition;
-using Utility;
 
 namespace Veldazo
 {

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Collections.Generic;
 
-using Veldazo.VeldazoV7DataDefinition;
-using Utility;
 
 namespace Veldazo
 {

@@ -1,7 +1,5 @@
 using System.Data;
 
-using Veldazo.VeldazoV7DataDefinition;
-using Utility;
 
 namespace Veldazo {
     /// <summary>
