@@ -74,6 +74,7 @@ namespace Example
 			if (args.Length != 2)
 			{
 				Console.WriteLine("usage: Example <userCode> <password>");
+				Environment.ExitCode = 1;
 				return;
 			}
 
@@ -87,7 +88,10 @@ namespace Example
 			if (user.Tables["User"].Rows.Count == 1)
 				Console.WriteLine("Logged in as " + args[0]);
 			else
+			{
 				Console.WriteLine("Login refused for '" + args[0] + "'");
+				Environment.ExitCode = 1;
+			}
 		}
 	}
 } // namespace
